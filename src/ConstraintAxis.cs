@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public enum ConstraintAxis
+{
+X,
+Y,
+Z,
+}

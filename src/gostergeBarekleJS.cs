@@ -1,0 +1,70 @@
+using UnityEngine;
+
+[System.Serializable]
+public class gostergeBarekleJS : MonoBehaviour
+{
+
+	public bool durumbool;
+
+	public UnityEngine.GameObject kopyalagosterge;
+
+	public bool guncellebool;
+
+	public UnityEngine.GameObject rulerGO;
+
+	public UnityEngine.GameObject TransparentBlackBar;
+
+	public UnityEngine.GameObject mousefield;
+
+	public UnityEngine.GameObject player;
+
+	public void Start()
+	{
+		rulerGO = UnityEngine.GameObject.FindGameObjectWithTag("rulergo");
+		TransparentBlackBar = UnityEngine.GameObject.FindGameObjectWithTag("blacktransgo");
+		mousefield = UnityEngine.GameObject.FindGameObjectWithTag("mousefieldgo");
+		player = UnityEngine.GameObject.FindGameObjectWithTag("Player");
+		// Only new gauge bars shift the ruler and player up by 0.3 and grow the dark bar; copies
+		// made with guncellebool set skip this step.
+		if (!guncellebool)
+		{
+			Debug.Log("güncellendi");
+			float newY = transform.position.y + 0.3f;
+			Vector3 newPosition = transform.position;
+			newPosition.y = newY;
+			transform.position = newPosition;
+			TileJS.toplamgosterbar++;
+			// The counter gives each bar a unique name; Bar checks the root name for "dolu" and
+			// "kopyalaGosterge".
+			this.name = "gostergebar" + TileJS.toplamgosterbar;
+			float newY2 = rulerGO.transform.position.y + 0.3f;
+			Vector3 newPosition2 = rulerGO.transform.position;
+			newPosition2.y = newY2;
+			rulerGO.transform.position = newPosition2;
+			float newY3 = player.transform.position.y + 0.3f;
+			Vector3 newPosition3 = player.transform.position;
+			newPosition3.y = newY3;
+			player.transform.position = newPosition3;
+			float newY4 = TransparentBlackBar.transform.localScale.y + 0.34f;
+			Vector3 newScale = TransparentBlackBar.transform.localScale;
+			newScale.y = newY4;
+			TransparentBlackBar.transform.localScale = newScale;
+		}
+	}
+
+	public void Update()
+	{
+		// When a bar fills, a copy is spawned once; durumbool stops it from repeating every frame.
+		if (this.name == "dolu" && !durumbool)
+		{
+			durumbool = true;
+			UnityEngine.GameObject gameObject = (UnityEngine.GameObject)Object.Instantiate(kopyalagosterge, transform.position, transform.rotation);
+			gameObject.SetActive(true);
+		}
+	}
+
+	public void Main()
+	{
+
+	}
+}

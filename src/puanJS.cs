@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class puanJS : MonoBehaviour
+{
+[NonSerialized]
+public static int puan;
+
+public virtual void Start()
+{
+}
+
+public virtual void Update()
+{
+guiText.text = puan.ToString();
+}
+}
