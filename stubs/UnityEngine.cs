@@ -395,17 +395,19 @@ namespace UnityEngine
 		}
 	}
 
-	// Int keys kept in a text file in the working directory, one "key=value" a line.
+	// Int keys kept in memory and in a text file in the working directory, one "key=value" a line.
 	public static class PlayerPrefs
 	{
 		const string file = "PlayerPrefs.txt";
 
+		static Dictionary<string, int> prefs;
+
 		static Dictionary<string, int> Read()
 		{
-			Dictionary<string, int> prefs = new Dictionary<string, int>();
-			if (File.Exists(file))
+			if (prefs == null)
 			{
-				foreach (string line in File.ReadAllLines(file))
+				prefs = new Dictionary<string, int>();
+				foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
 				{
 					string[] pair = line.Split('=');
 					prefs[pair[0]] = int.Parse(pair[1]);
@@ -422,13 +424,13 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value)
 		{
-			Dictionary<string, int> prefs = Read();
-			prefs[key] = value;
+			Read()[key] = value;
 			File.WriteAllLines(file, prefs.Select(pair => pair.Key + "=" + pair.Value));
 		}
 
 		public static void DeleteAll()
 		{
+			prefs = null;
 			File.Delete(file);
 		}
 	}
