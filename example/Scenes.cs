@@ -70,7 +70,7 @@ public static class Scenes
 		GUIText finishScore = Text("finishscore", string.Empty);
 		Under(finishScore.gameObject, finish);
 		GameHomeBTJS home = Under(Text("Home", "Home").gameObject, finish).AddComponent<GameHomeBTJS>();
-		Under(Text("Replay", "Replay").gameObject, finish).AddComponent<yenidenJS>();
+		Under(Text("Replay", "Replay").gameObject, finish).AddComponent<yenidenJS>().mousefield = mouseField;
 		home.finishscoretext = finishScore;
 		home.puantext = score;
 		home.scorefield = scoreField;

@@ -5,6 +5,8 @@ using Boo.Lang;
 [Serializable]
 public class yenidenJS : MonoBehaviour
 {
+public GameObject mousefield;
+
 public virtual void Start()
 {
 Time.timeScale = 1.2f;
@@ -17,7 +19,7 @@ public virtual void Update()
 public virtual void OnMouseUp()
 {
 Application.LoadLevel("TilesScore");
-// GameObject.Find sees only active objects, so MouseField must already be active.
-GameObject.Find("MouseField").SetActive(true);
+TileJS.puanhizli = 0;
+mousefield.SetActive(true);
 }
 }

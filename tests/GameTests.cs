@@ -283,6 +283,8 @@ public class GameTests
 	public void ReplayStartsANewRound()
 	{
 		Load("TilesScore");
+		Engine.Hold(Find("MouseField"), new Vector3(240, 400, 0));
+		Engine.RunFrame();
 		puanJS.puan = -1;
 		Frames(2);
 		Engine.Click(Find("Replay"));
@@ -292,6 +294,7 @@ public class GameTests
 		Assert.NotNull(Find("MouseField"));
 		Assert.False(TileJS.bitir);
 		Assert.Equal(1.2f, Time.timeScale);
+		Assert.Equal(0, TileJS.puanhizli);
 	}
 
 	[Fact]
