@@ -63,25 +63,25 @@ public class BarEkleJS : MonoBehaviour
 		switch (randomsayi)
 		{
 			case 0:
-				UnityEngine.GameObject gameObject = (UnityEngine.GameObject)Object.Instantiate(kirmizipre, transform.position, transform.rotation);
+				Object.Instantiate(kirmizipre, transform.position, transform.rotation);
 				return;
 			case 1:
-				UnityEngine.GameObject gameObject2 = (UnityEngine.GameObject)Object.Instantiate(mavipre, transform.position, transform.rotation);
+				Object.Instantiate(mavipre, transform.position, transform.rotation);
 				return;
 			case 2:
-				UnityEngine.GameObject gameObject3 = (UnityEngine.GameObject)Object.Instantiate(saripre, transform.position, transform.rotation);
+				Object.Instantiate(saripre, transform.position, transform.rotation);
 				return;
 			case 3:
-				UnityEngine.GameObject gameObject4 = (UnityEngine.GameObject)Object.Instantiate(morpre, transform.position, transform.rotation);
+				Object.Instantiate(morpre, transform.position, transform.rotation);
 				return;
 			case 4:
-				UnityEngine.GameObject gameObject5 = (UnityEngine.GameObject)Object.Instantiate(yesilpre, transform.position, transform.rotation);
+				Object.Instantiate(yesilpre, transform.position, transform.rotation);
 				return;
 			case 5:
-				UnityEngine.GameObject gameObject6 = (UnityEngine.GameObject)Object.Instantiate(turuncupre, transform.position, transform.rotation);
+				Object.Instantiate(turuncupre, transform.position, transform.rotation);
 				return;
 			case 6:
-				UnityEngine.GameObject gameObject7 = (UnityEngine.GameObject)Object.Instantiate(siyahpre, transform.position, transform.rotation);
+				Object.Instantiate(siyahpre, transform.position, transform.rotation);
 				return;
 			default:
 				return;

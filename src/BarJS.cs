@@ -44,7 +44,6 @@ public class BarJS : MonoBehaviour
 				TileJS.sari = 0;
 				TileJS.turuncu = 0;
 			}
-			string a;
 			// Height scales linearly with the count; at the default 6.6 a count of 5 gives a scale
 			// of 3.3, and 10 gives the full 6.6.
 			float newYScale = sayi * toplamboy / 10;
@@ -61,8 +60,7 @@ public class BarJS : MonoBehaviour
 					Color newColor = transform.renderer.material.color;
 					newColor.a = alpha;
 					transform.renderer.material.color = newColor;
-					a = TileJS.devamrenk;
-					switch (a)
+					switch (TileJS.devamrenk)
 					{
 						case "kirmizi":
 							sayi = TileJS.kirmizi;
@@ -87,9 +85,9 @@ public class BarJS : MonoBehaviour
 				else
 				{
 					float alpha2 = 0;
-					Color newColor2 = transform.transform.renderer.material.color;
+					Color newColor2 = transform.renderer.material.color;
 					newColor2.a = alpha2;
-					transform.transform.renderer.material.color = newColor2;
+					transform.renderer.material.color = newColor2;
 				}
 			}
 		}

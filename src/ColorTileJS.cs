@@ -66,10 +66,9 @@ public class ColorTileJS : MonoBehaviour
 	}
 	public void Update()
 	{
-		bool a = true;
 		// A tile is tagged "del" once it falls below -7, the round ends, or the score goes
 		// negative.
-		if (transform.position.y < -7 || TileJS.bitir == a || puanJS.puan < 0)
+		if (transform.position.y < -7 || TileJS.bitir || puanJS.puan < 0)
 		{
 			tag = "del";
 		}
@@ -89,12 +88,11 @@ public class ColorTileJS : MonoBehaviour
 			transform.position = newPosition2;
 		}
 	}
-	public void OnTriggerEnter2D(Collider2D temas0)
+	public void OnTriggerEnter2D(Collider2D temas)
 	{
-		if (temas0.gameObject.name == "Player")
+		if (temas.gameObject.name == "Player")
 		{
-			string b = renk;
-			switch (b)
+			switch (renk)
 			{
 				// A black tile ends the round.
 				case "siyah":
@@ -206,8 +204,7 @@ public class ColorTileJS : MonoBehaviour
 			// plus one, times puanart, plus puanhizli, and that count is reset.
 			if (renk != TileJS.devamrenk && TileJS.devamrenk != string.Empty && renk != "siyah")
 			{
-				string a = TileJS.devamrenk;
-				switch (a)
+				switch (TileJS.devamrenk)
 				{
 					case "kirmizi":
 						puanJS.puan -= (TileJS.kirmizi + 1) * TileJS.puanart + TileJS.puanhizli;

@@ -26,7 +26,6 @@ public class MouseFieldJS : MonoBehaviour
 
 	public void Update()
 	{
-		bool a = true;
 		// The paddle follows the pointer only while a drag is in progress.
 		if (tiklandi == 1)
 		{
@@ -52,7 +51,7 @@ public class MouseFieldJS : MonoBehaviour
 				}
 			}
 			// Reverses the raise exactly, so the height and width return to their earlier values.
-			if (ustbool == a)
+			if (ustbool)
 			{
 				if (raypoint.y < tile.transform.position.y)
 				{
@@ -101,10 +100,9 @@ public class MouseFieldJS : MonoBehaviour
 
 	public void OnMouseUp()
 	{
-		bool a = true;
 		tiklandi = 0;
 		// Releasing the pointer undoes a raise, so the paddle never stays lifted after a drag.
-		if (ustbool == a)
+		if (ustbool)
 		{
 			ustbool = false;
 			TileJS.puanhizli = 0;

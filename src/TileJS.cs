@@ -64,7 +64,6 @@ devamrenk = string.Empty;
 
 public virtual void Update()
 {
-bool dongu = true;
 // Once set, bitir stays true here. Only Start or the return-home script clears it.
 if (puanJS.puan < 0) 
 {
@@ -101,7 +100,7 @@ if (puanJS.puan >= 20000)
 PlayerPrefs.SetInt("bg4", dogrula);
 }
 }
-if (bitir == dongu) 
+if (bitir) 
 {
 finishGO.SetActive(true);
 // Zeroing normalhiz halts normal speed until something resets it.
@@ -120,10 +119,9 @@ if (silobj != null)
 {
 Destroy(silobj);
 }
-string renk = devamrenk;
 // Exactly one indicator shows for a known colour and none for empty. Any other string leaves them
 // as they were.
-switch (renk)
+switch (devamrenk)
 {
  case "kirmizi":
 {
