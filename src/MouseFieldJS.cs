@@ -38,14 +38,12 @@ public class MouseFieldJS : MonoBehaviour
 				// mode and the bonus of 10.
 				if (raypoint.y > tile.transform.position.y)
 				{
-					float tileracreat1 = tile.transform.position.y + 0.6f;
-					Vector3 tilescale1 = tile.transform.position;
-					tilescale1.y = tileracreat1;
-					tile.transform.position = tilescale1;
-					float width1 = tile.transform.localScale.x + 0.3f;
-					Vector3 tilescale11 = tile.transform.localScale;
-					tilescale11.x = width1;
-					tile.transform.localScale = tilescale11;
+					Vector3 tilepos = tile.transform.position;
+					tilepos.y += 0.6f;
+					tile.transform.position = tilepos;
+					Vector3 tilescale = tile.transform.localScale;
+					tilescale.x += 0.3f;
+					tile.transform.localScale = tilescale;
 					ustbool = true;
 					TileJS.puanhizli = 10;
 				}
@@ -55,14 +53,12 @@ public class MouseFieldJS : MonoBehaviour
 			{
 				if (raypoint.y < tile.transform.position.y)
 				{
-					float tileracreat1 = tile.transform.position.y - 0.6f;
-					Vector3 tilescale1 = tile.transform.position;
-					tilescale1.y = tileracreat1;
-					tile.transform.position = tilescale1;
-					float width1 = tile.transform.localScale.x - 0.3f;
-					Vector3 tilescale11 = tile.transform.localScale;
-					tilescale11.x = width1;
-					tile.transform.localScale = tilescale11;
+					Vector3 tilepos = tile.transform.position;
+					tilepos.y -= 0.6f;
+					tile.transform.position = tilepos;
+					Vector3 tilescale = tile.transform.localScale;
+					tilescale.x -= 0.3f;
+					tile.transform.localScale = tilescale;
 					ustbool = false;
 					TileJS.puanhizli = 0;
 				}
@@ -70,24 +66,21 @@ public class MouseFieldJS : MonoBehaviour
 			// The paddle's x is clamped to the range -3 to 2.97.
 			if (raypoint.x > -3 && raypoint.x < 2.97f)
 			{
-				float tilecoord = raypoint.x;
-				Vector3 tilescale = tile.transform.position;
-				tilescale.x = tilecoord;
-				tile.transform.position = tilescale;
+				Vector3 tilepos = tile.transform.position;
+				tilepos.x = raypoint.x;
+				tile.transform.position = tilepos;
 			}
 			if (raypoint.x < -3)
 			{
-				int index = -3;
-				Vector3 tilescale2 = tile.transform.position;
-				float newX = tilescale2.x = index;
-				Vector3 newPosition = tile.transform.position = tilescale2;
+				Vector3 tilepos = tile.transform.position;
+				tilepos.x = -3;
+				tile.transform.position = tilepos;
 			}
 			if (raypoint.x > 2.97f)
 			{
-				float index2 = 2.97f;
-				Vector3 tilescale3 = tile.transform.position;
-				float newX2 = tilescale3.x = index2;
-				Vector3 newPosition2 = tile.transform.position = tilescale3;
+				Vector3 tilepos = tile.transform.position;
+				tilepos.x = 2.97f;
+				tile.transform.position = tilepos;
 			}
 		}
 	}
@@ -106,14 +99,12 @@ public class MouseFieldJS : MonoBehaviour
 		{
 			ustbool = false;
 			TileJS.puanhizli = 0;
-			float tileracreat = tile.transform.position.y - 0.6f;
-			Vector3 tilescale = tile.transform.position;
-			tilescale.y = tileracreat;
-			tile.transform.position = tilescale;
-			float width = tile.transform.localScale.x - 0.3f;
-			Vector3 tilescale2 = tile.transform.localScale;
-			tilescale2.x = width;
-			tile.transform.localScale = tilescale2;
+			Vector3 tilepos = tile.transform.position;
+			tilepos.y -= 0.6f;
+			tile.transform.position = tilepos;
+			Vector3 tilescale = tile.transform.localScale;
+			tilescale.x -= 0.3f;
+			tile.transform.localScale = tilescale;
 		}
 	}
 
