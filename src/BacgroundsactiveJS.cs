@@ -64,16 +64,14 @@ public class BacgroundsactiveJS : MonoBehaviour
 		if (bgsayi == Background1JS.sayi)
 		{
 			puantext.text = puansay.ToString();
-			float alpha = 1;
 			Color newColor = transform.renderer.material.color;
-			newColor.a = alpha;
+			newColor.a = 1;
 			transform.renderer.material.color = newColor;
 		}
 		else
 		{
-			float alpha2 = 0;
 			Color newColor2 = transform.renderer.material.color;
-			newColor2.a = alpha2;
+			newColor2.a = 0;
 			transform.renderer.material.color = newColor2;
 		}
 	}

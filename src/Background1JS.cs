@@ -35,18 +35,16 @@ public class Background1JS : MonoBehaviour
 		{
 			puanguitext.text = string.Empty;
 			UnityEngine.PlayerPrefs.SetInt("bgbilgi", sayi);
-			float x = 0;
 			Vector3 newPosition = transform.position;
-			newPosition.x = x;
+			newPosition.x = 0;
 			transform.position = newPosition;
 		}
 		else if (sayi > 0)
 		{
 			// Slides the strip left by carpimsayi per step; with the default of 5, selection 3
 			// puts it at x = -15.
-			float x2 = -sayi * carpimsayi;
 			Vector3 newPosition2 = transform.position;
-			newPosition2.x = x2;
+			newPosition2.x = -sayi * carpimsayi;
 			transform.position = newPosition2;
 		}
 	}

@@ -20,9 +20,8 @@ public class BarJS : MonoBehaviour
 	public void Start()
 	{
 		sayi = 2;
-		float alpha = 0;
 		Color newColor = transform.renderer.material.color;
-		newColor.a = alpha;
+		newColor.a = 0;
 		transform.renderer.material.color = newColor;
 	}
 
@@ -46,9 +45,8 @@ public class BarJS : MonoBehaviour
 			}
 			// Height scales linearly with the count; at the default 6.6 a count of 5 gives a scale
 			// of 3.3, and 10 gives the full 6.6.
-			float newYScale = sayi * toplamboy / 10;
 			Vector3 newScale = transform.localScale;
-			newScale.y = newYScale;
+			newScale.y = sayi * toplamboy / 10;
 			transform.localScale = newScale;
 			if (transform.root.name != "dolu")
 			{
@@ -56,9 +54,8 @@ public class BarJS : MonoBehaviour
 				// colour's count.
 				if (barrenk == TileJS.devamrenk)
 				{
-					float alpha = 1;
 					Color newColor = transform.renderer.material.color;
-					newColor.a = alpha;
+					newColor.a = 1;
 					transform.renderer.material.color = newColor;
 					switch (TileJS.devamrenk)
 					{
@@ -84,9 +81,8 @@ public class BarJS : MonoBehaviour
 				}
 				else
 				{
-					float alpha2 = 0;
 					Color newColor2 = transform.renderer.material.color;
-					newColor2.a = alpha2;
+					newColor2.a = 0;
 					transform.renderer.material.color = newColor2;
 				}
 			}

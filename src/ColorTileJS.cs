@@ -13,53 +13,45 @@ public class ColorTileJS : MonoBehaviour
 		// Picks one of seven fixed columns; the upper bound is exclusive, so 0 to 6.
 		randomyer = Random.Range(0, 7);
 		// Every tile starts at the same height, y = 7.
-		int y = 7;
 		Vector3 tilepos = transform.position;
-		float newY = tilepos.y = y;
-		Vector3 newPosition = transform.position = tilepos;
+		tilepos.y = 7;
+		transform.position = tilepos;
 		switch (randomyer)
 		{
 			case 0:
 				// Column centres are about 0.905 apart, running from roughly -2.73 to 2.70.
-				float newX = -2.730174f;
 				Vector3 newPosition2 = transform.position;
-				newPosition2.x = newX;
+				newPosition2.x = -2.730174f;
 				transform.position = newPosition2;
 				break;
 			case 1:
-				float newX2 = -1.82462f;
 				Vector3 newPosition3 = transform.position;
-				newPosition3.x = newX2;
+				newPosition3.x = -1.82462f;
 				transform.position = newPosition3;
 				break;
 			case 2:
-				float newX3 = -0.9190702f;
 				Vector3 newPosition4 = transform.position;
-				newPosition4.x = newX3;
+				newPosition4.x = -0.9190702f;
 				transform.position = newPosition4;
 				break;
 			case 3:
-				float newX4 = -0.01352692f;
 				Vector3 newPosition5 = transform.position;
-				newPosition5.x = newX4;
+				newPosition5.x = -0.01352692f;
 				transform.position = newPosition5;
 				break;
 			case 4:
-				float newX5 = 0.8920269f;
 				Vector3 newPosition6 = transform.position;
-				newPosition6.x = newX5;
+				newPosition6.x = 0.8920269f;
 				transform.position = newPosition6;
 				break;
 			case 5:
-				float newX6 = 1.797579f;
 				Vector3 newPosition7 = transform.position;
-				newPosition7.x = newX6;
+				newPosition7.x = 1.797579f;
 				transform.position = newPosition7;
 				break;
 			case 6:
-				float newX7 = 2.703137f;
 				Vector3 newPosition8 = transform.position;
-				newPosition8.x = newX7;
+				newPosition8.x = 2.703137f;
 				transform.position = newPosition8;
 				break;
 		}
@@ -75,16 +67,14 @@ public class ColorTileJS : MonoBehaviour
 		// Tiles fall faster while the paddle is raised; the speed is applied per frame.
 		if (!MouseFieldJS.ustbool)
 		{
-			float newY = transform.position.y - TileJS.normalhiz;
 			Vector3 newPosition = transform.position;
-			newPosition.y = newY;
+			newPosition.y -= TileJS.normalhiz;
 			transform.position = newPosition;
 		}
 		else
 		{
-			float newY2 = transform.position.y - TileJS.yuksekhiz;
 			Vector3 newPosition2 = transform.position;
-			newPosition2.y = newY2;
+			newPosition2.y -= TileJS.yuksekhiz;
 			transform.position = newPosition2;
 		}
 	}

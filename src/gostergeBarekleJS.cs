@@ -29,25 +29,21 @@ public class gostergeBarekleJS : MonoBehaviour
 		if (!guncellebool)
 		{
 			Debug.Log("güncellendi");
-			float newY = transform.position.y + 0.3f;
 			Vector3 newPosition = transform.position;
-			newPosition.y = newY;
+			newPosition.y += 0.3f;
 			transform.position = newPosition;
 			TileJS.toplamgosterbar++;
 			// The counter gives each bar a unique name; Bar checks the root name for "dolu" and
 			// "kopyalaGosterge".
 			this.name = "gostergebar" + TileJS.toplamgosterbar;
-			float newY2 = rulerGO.transform.position.y + 0.3f;
 			Vector3 newPosition2 = rulerGO.transform.position;
-			newPosition2.y = newY2;
+			newPosition2.y += 0.3f;
 			rulerGO.transform.position = newPosition2;
-			float newY3 = player.transform.position.y + 0.3f;
 			Vector3 newPosition3 = player.transform.position;
-			newPosition3.y = newY3;
+			newPosition3.y += 0.3f;
 			player.transform.position = newPosition3;
-			float newY4 = TransparentBlackBar.transform.localScale.y + 0.34f;
 			Vector3 newScale = TransparentBlackBar.transform.localScale;
-			newScale.y = newY4;
+			newScale.y += 0.34f;
 			TransparentBlackBar.transform.localScale = newScale;
 		}
 	}
